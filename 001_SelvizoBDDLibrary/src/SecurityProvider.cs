@@ -1,0 +1,6 @@
+namespace Selvizo.BDD.Library
+{
+    public partial class SecurityProvider : ISecurityProvider
+    {
+    }
+}
