@@ -1,7 +1,6 @@
 // Stand-in for StoryQ, which NuGet does not serve: the members that the stories call, written to the console and run in order.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace StoryQ
 {
@@ -76,7 +75,7 @@ namespace StoryQ
 
         private static string Describe(string keyword, Delegate step, params object[] args)
         {
-            return "      " + keyword + " " + step.Method.Name + "(" + string.Join(", ", args.Select(arg => Convert.ToString(arg))) + ")";
+            return "      " + keyword + " " + step.Method.Name + "(" + string.Join(", ", args) + ")";
         }
     }
 }
