@@ -12,7 +12,7 @@ namespace Selvizo.BDD.Library.Tests
     [TestFixture]
     public class SecurityRepositoryFixture
     {
-        private Mock<ISecurityProvider> _securityRepositoryMock;
+        private Mock<ISecurityProvider> _securityProviderMock;
         private SecurityRepository _securityRepository;
 
         #region SetUp
@@ -23,10 +23,10 @@ namespace Selvizo.BDD.Library.Tests
         [SetUp]
         public void SetUp()
         {
-            _securityRepositoryMock = new Mock<ISecurityProvider>();
+            _securityProviderMock = new Mock<ISecurityProvider>();
             _securityRepository = new SecurityRepository
             {
-                SecurityProvider = _securityRepositoryMock.Object
+                SecurityProvider = _securityProviderMock.Object
             };
 
         }
@@ -40,7 +40,7 @@ namespace Selvizo.BDD.Library.Tests
         {
             // Matches only this exact pair. If the repository altered either argument, the loose
             // mock would return false and this test would fail.
-            _securityRepositoryMock.Setup(x => x.CheckRegistration("username", "password")).Returns(true);
+            _securityProviderMock.Setup(x => x.CheckRegistration("username", "password")).Returns(true);
 
             var result = _securityRepository.CheckRegistration("username", "password");
 
@@ -50,7 +50,7 @@ namespace Selvizo.BDD.Library.Tests
         [Test]
         public void CheckRegistration_User_IsNot_Registred_Test()
         {
-            _securityRepositoryMock.Setup(x => x.CheckRegistration("username", "password")).Returns(false);
+            _securityProviderMock.Setup(x => x.CheckRegistration("username", "password")).Returns(false);
 
             var result = _securityRepository.CheckRegistration("username", "password");
 

@@ -15,7 +15,7 @@ namespace Selvizo.BDD.Library.Tests
 
         #region Auxliar
 
-        private Mock<ISecurityProvider> _securityRepositoryMock;
+        private Mock<ISecurityProvider> _securityProviderMock;
         private SecurityRepository _securityRepository;
         private bool _result;
 
@@ -73,10 +73,10 @@ namespace Selvizo.BDD.Library.Tests
 
         private void SetupRepository()
         {
-            _securityRepositoryMock = new Mock<ISecurityProvider>();
+            _securityProviderMock = new Mock<ISecurityProvider>();
             _securityRepository = new SecurityRepository
                 {
-                    SecurityProvider = _securityRepositoryMock.Object
+                    SecurityProvider = _securityProviderMock.Object
                 };
         }
 
@@ -87,7 +87,7 @@ namespace Selvizo.BDD.Library.Tests
         /// </summary>
         private void CheckRegistration(String Username, String Password, Boolean mockRetValue)
         {
-            _securityRepositoryMock.Setup(x => x.CheckRegistration("username", "password")).Returns(mockRetValue);
+            _securityProviderMock.Setup(x => x.CheckRegistration("username", "password")).Returns(mockRetValue);
 
             // Stored in a field because StoryQ runs When and Then as separate steps, and Verify
             // reads the outcome from here.
